@@ -40,7 +40,7 @@ namespace RbmCommon.Rest
 
             _httpClient = new HttpClient(httpClientHandler)
             {
-                BaseAddress = new Uri(BASE_URL_ADDRESS),
+                BaseAddress = new Uri(Environment.GetEnvironmentVariable("PROJECT_SERVICE_URL") ?? BASE_URL_ADDRESS),
             };
         }
 
@@ -117,6 +117,7 @@ namespace RbmCommon.Rest
                     // Expiry is a fixed four hours on the local clock and is not read from the
                     // token. A login at 09:00 stays valid until 13:00.
                     _tokenExpires = DateTime.Now.AddHours(4);
+                    _tokenKey = ParseToken(requestResult.Headers.TryGetValues("Set-Cookie", out var cookies) ? cookies.FirstOrDefault() : null);
                 }
                 else
                 {
