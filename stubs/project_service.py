@@ -41,10 +41,7 @@ class Handler(BaseHTTPRequestHandler):
 
     def read_json(self):
         length = int(self.headers.get("Content-Length") or 0)
-        try:
-            return json.loads(self.rfile.read(length) or b"{}")
-        except ValueError:
-            return None
+        return json.loads(self.rfile.read(length) or b"{}")
 
     def user(self):
         header = self.headers.get("Authorization")
@@ -63,8 +60,6 @@ class Handler(BaseHTTPRequestHandler):
     def do_POST(self):
         route = self.route()
         body = self.read_json()
-        if not isinstance(body, dict):
-            return self.answer(400, {"message": "Invalid JSON body"})
         if route == "login":
             name = body.get("username")
             if name not in accounts or accounts[name] != body.get("password"):
