@@ -2,7 +2,7 @@
 """Stand-in for the project web service that RestClientAPI talks to; not the real service.
 
 Serves under /wp-json/service/ on 127.0.0.1 what the library calls: login, projects and
-materials, with its data kept in memory. Signing in is a plain stand-in: the accepted accounts
+materials, with its data kept in memory; other paths get the web server's own HTML 404 page. Signing in is a plain stand-in: the accepted accounts
 are given on the command line.
 
     python3 stubs/project_service.py PORT USER:PASSWORD [USER:PASSWORD ...]
@@ -60,6 +60,8 @@ class Handler(BaseHTTPRequestHandler):
     def do_POST(self):
         route = self.route()
         body = self.read_json()
+        if route is None:
+            return self.send_error(404)
         if route == "login":
             name = body.get("username")
             if name not in accounts or accounts[name] != body.get("password"):
@@ -86,6 +88,8 @@ class Handler(BaseHTTPRequestHandler):
 
     def do_GET(self):
         route = self.route()
+        if route is None:
+            return self.send_error(404)
         user = self.user()
         if user is None:
             return self.answer(401, {"message": "Invalid token"})

@@ -106,6 +106,10 @@ namespace RbmCommon.Tests
                 Assert.False(missing.IsValidReponse);
                 Assert.Equal("Project 999999 not found", client.ErrorMessage);
 
+                var page = await client.ExecuteGetRequestGenericAsync<List<ProjectModel>>("/index.html");
+                Assert.False(page.Item1);
+                Assert.Equal("Not Found", client.ErrorMessage);
+
                 var unnamed = await client.ExecutePostRequestAsync<ProjectCreateResponse>("projects", new ProjectCreateRequest());
                 Assert.False(unnamed.IsValidReponse);
                 Assert.Equal("Project name is missing", client.ErrorMessage);

@@ -77,6 +77,7 @@ namespace RbmCommon.Tests
         [Theory]
         [InlineData(0.35, 0.3)]
         [InlineData(0.05, 0.1)]
+        [InlineData(0.1 + 0.7, 0.8)]
         [InlineData(1.0, 0.9)]
         [InlineData(1.5, 1000)]
         public void RoundForReportBandsTheScore(double score, double expected)

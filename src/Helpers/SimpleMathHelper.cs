@@ -61,6 +61,9 @@ namespace RbmCommon.Helpers
         /// <returns>Rounded double number.</returns>
         public static double RoundForReport(double a)
         {
+            // Floating-point noise is rounded away first, so 0.7999999999999999 counts as 0.8.
+            a = Math.Round(a, 10);
+
             // Out-of-range input returns the value 1000 instead of throwing, so callers must check
             // for it.
             if (a > 1 || a < 0)

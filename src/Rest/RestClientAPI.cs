@@ -180,7 +180,6 @@ namespace RbmCommon.Rest
                 using (var requestResult = await _httpClient.SendAsync(requestMessage).ConfigureAwait(false))
                 {
                     var content = await requestResult.Content.ReadAsStringAsync();
-                    var response = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(content);
                     if (requestResult.IsSuccessStatusCode == false)
                     {
                         // T has no Message, so the HTTP reason phrase is the only error text.
@@ -188,6 +187,7 @@ namespace RbmCommon.Rest
                         return new Tuple<bool, T>(false, new T());
                     }
 
+                    var response = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(content);
                     return new Tuple<bool, T>(true, response);
                 }
             }

@@ -100,8 +100,9 @@ namespace RbmCommon.UI.Dialogs
     protected override void OnClosing(CancelEventArgs e)
     {
       // IsClosed is set before closing goes on, so a later Dispose does not call Close on a window
-      // already closing.
+      // already closing. The timer stops, so it no longer ticks and holds the closed window.
       IsClosed = true;
+      dispatcherTimer?.Stop();
       base.OnClosing(e);
     }
 
