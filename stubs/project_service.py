@@ -2,8 +2,8 @@
 """Stand-in for the project web service that RestClientAPI talks to; not the real service.
 
 Serves under /wp-json/service/ on 127.0.0.1 what the library calls: login, projects and
-materials, with its data kept in memory; other paths get the web server's own HTML 404 page. Signing in is a plain stand-in: the accepted accounts
-are given on the command line.
+materials, with its data kept in memory; a GET of another path gets the web server's own HTML
+404 page. Signing in is a plain stand-in: the accepted accounts are given on the command line.
 
     python3 stubs/project_service.py PORT USER:PASSWORD [USER:PASSWORD ...]
 """
@@ -60,8 +60,6 @@ class Handler(BaseHTTPRequestHandler):
     def do_POST(self):
         route = self.route()
         body = self.read_json()
-        if route is None:
-            return self.send_error(404)
         if route == "login":
             name = body.get("username")
             if name not in accounts or accounts[name] != body.get("password"):
