@@ -32,9 +32,9 @@ namespace RbmCommon.Interfaces
         {
             // The thresholds are 0 to 4 green, 5 to 9 yellow, and 10 or more red. Negative counts
             // are green.
-            if (numberOfConnections <= 4)
+            if (numberOfConnections <= GlobalColoringSettings.GreenNumberOfConnections)
                 return GreenColor;
-            else if (numberOfConnections <= 9)
+            else if (numberOfConnections <= GlobalColoringSettings.YellowNumberOfConnections)
                 return YellowColor;
             else
                 return RedColor;
@@ -50,11 +50,11 @@ namespace RbmCommon.Interfaces
         {
             // The bands are up to 5 green, 6 to 9 yellow, 10 to 14 orange, and 15 or more red.
             // This is the only mapping that uses orange.
-            if (assemblySequenceNumber <= 5)
+            if (assemblySequenceNumber <= GlobalColoringSettings.GreenAssemblySequence)
                 return GreenColor;
-            else if (assemblySequenceNumber <= 9)
+            else if (assemblySequenceNumber <= GlobalColoringSettings.YellowAssemblySequence)
                 return YellowColor;
-            else if (assemblySequenceNumber <= 14)
+            else if (assemblySequenceNumber <= GlobalColoringSettings.OrangeAssemblySequence)
                 return OrangeColor;
             else
                 return RedColor;
