@@ -18,12 +18,12 @@ namespace RbmCommon.Models
         /// </summary>
         public static ConnectionSubType GetEquivalentNonHazardousConnection(int connectionSubType)
         {
-            if (connectionSubType < 200)
+            if (connectionSubType < GlobalModelConstants.EnumConnectionSubTypeMin)
             {
                 return (ConnectionSubType)connectionSubType;
             }
 
-            if(connectionSubType >= 250)
+            if(connectionSubType >= GlobalModelConstants.EnumConnectionSubTypeHazardous)
             {
                 return (ConnectionSubType)(connectionSubType - DIFFERENCE);
             }
@@ -41,12 +41,12 @@ namespace RbmCommon.Models
         /// </summary>
         private static ConnectionSubType GetEquivalentHazardousConnection(int connectionSubType)
         {
-            if (connectionSubType < 200)
+            if (connectionSubType < GlobalModelConstants.EnumConnectionSubTypeMin)
             {
                 return (ConnectionSubType)connectionSubType;
             }
 
-            if (connectionSubType >= 250)
+            if (connectionSubType >= GlobalModelConstants.EnumConnectionSubTypeHazardous)
             {
                 return (ConnectionSubType)connectionSubType;
             }
