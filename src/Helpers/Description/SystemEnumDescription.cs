@@ -11,12 +11,12 @@ namespace RbmCommon.Helpers.Description
         /// Only the enum types registered below are supported. A value whose name is not a key in
         /// its description map causes a KeyNotFoundException.
         /// </summary>
-        public static string GetSystemEnumDescription(this System.Enum enumType)
+        public static string GetSystemEnumDescription(this System.Enum enumValue)
         {
-            if (!enums.ContainsKey(enumType.GetType()))
-                throw new NotImplementedException($"Description missing for enum type {enumType.GetType()}");
+            if (!enums.ContainsKey(enumValue.GetType()))
+                throw new NotImplementedException($"Description missing for enum type {enumValue.GetType()}");
             
-            return enums[enumType.GetType()].Description[enumType.ToString()];
+            return enums[enumValue.GetType()].Description[enumValue.ToString()];
         }
 
         /// <summary>
