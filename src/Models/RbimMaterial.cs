@@ -18,14 +18,13 @@ namespace RbmCommon.Models
         /// <summary>
         /// True for a hazardous base material and for every variant.
         /// </summary>
-        public bool IsHazardousMaterial { get; private set; }
+        public bool IsHazardousMaterial => hazardType != HazardType.None;
 
         /// <summary>
         /// A base material of the catalogue.
         /// </summary>
         public RbimMaterial(bool isHazardousMaterial)
         {
-            IsHazardousMaterial = isHazardousMaterial;
             hazardType = isHazardousMaterial ? HazardType.Material : HazardType.None;
         }
 
@@ -47,7 +46,6 @@ namespace RbmCommon.Models
             Density = baseMaterial.Density;
             TechnicalLifecycle = baseMaterial.TechnicalLifecycle;
             HasHazardousMaterial = true;
-            IsHazardousMaterial = true;
             hazardType = hasHazardousProperties ? HazardType.Properties : HazardType.Surface;
         }
 
